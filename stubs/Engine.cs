@@ -75,9 +75,7 @@ namespace UnityEngine
                 Log("Scene '" + name + "' couldn't be loaded because it is not in the build");
                 return;
             }
-            objects.Clear();
-            started.Clear();
-            invokes.Clear();
+            Unload();
             building = true;
             build();
             building = false;
@@ -85,12 +83,18 @@ namespace UnityEngine
             Log("Scene loaded: " + name);
         }
 
-        // Clears what the engine, the ads and PlayerPrefs hold, as a new run of the game starts.
-        public static void Reset()
+        // The old scene's objects and pending Invokes go.
+        static void Unload()
         {
             objects.Clear();
             started.Clear();
             invokes.Clear();
+        }
+
+        // Clears what the engine, the ads and PlayerPrefs hold, as a new run of the game starts.
+        public static void Reset()
+        {
+            Unload();
             Keys.Clear();
             PlayerPrefs.values.Clear();
             AdSlot.all.ForEach(ad => ad.ready = false);
