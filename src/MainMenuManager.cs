@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class MainMenuManager : MonoBehaviour {
 
-    int dd;
+    int offPanel;
 
     public GameObject ExitMenu;
     public GameObject panelof;
@@ -16,9 +16,9 @@ public class MainMenuManager : MonoBehaviour {
         Time.timeScale = 1;
         // Writes back the value it just read. An unset key reads as 0, which leaves panelof
         // visible.
-        dd = PlayerPrefs.GetInt("OffPanel");
-        PlayerPrefs.SetInt("OffPanel", dd);
-        Debug.Log(dd);
+        offPanel = PlayerPrefs.GetInt("OffPanel");
+        PlayerPrefs.SetInt("OffPanel", offPanel);
+        Debug.Log(offPanel);
         Application.targetFrameRate = 60;
     
     }
@@ -26,9 +26,9 @@ public class MainMenuManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        // dd is only read in Start, so a change to OffPanel during this scene doesn't hide the
-        // panel.
-        if(dd == 1)
+        // offPanel is only read in Start, so a change to OffPanel during this scene doesn't
+        // hide the panel.
+        if(offPanel == 1)
         {
             panelof.SetActive(false);
         }
