@@ -24,10 +24,10 @@ public class Scoremanager : MonoBehaviour {
 
     }
 
-    public void scoreadd(int a)
+    public void scoreadd(int points)
     {
         // Score is static, so it carries across scenes and is shared by every instance.
-        Score += a;
+        Score += points;
 
         // The score is clamped at 0, so 3 minus 5 gives 0.
         if (Score <= 0)
@@ -37,9 +37,9 @@ public class Scoremanager : MonoBehaviour {
         youwonscoretext.text = "" + Score;
 
     }
-    public void scoredecrease(int b)
+    public void scoredecrease(int points)
     {
-        Score -= b;
+        Score -= points;
         if (Score <= 0)
         {
             Score = 0;
