@@ -18,8 +18,7 @@ public class level_selection : MonoBehaviour {
 	public void OnMouseDown(string levelname){
 		print ("sOMETHING GOING ON ");
 		PlayerPrefs.SetString ("leveltoloadz", levelname);
-		string  l = PlayerPrefs.GetString ("leveltoloadz");
-		Application.LoadLevel (l);
+		Application.LoadLevel (PlayerPrefs.GetString ("leveltoloadz"));
 	}
 		
 
